@@ -1,0 +1,116 @@
+using System.Timers;
+
+using Android.App;
+using Android.Widget;
+using Android.OS;
+using Android.Support.V7.App;
+
+namespace speed_tap
+{
+    [Activity(Label = "Speed Tap", Theme = "@style/AppTheme", MainLauncher = true)]
+    public class MainActivity : AppCompatActivity
+    {
+        TextView textView1;
+        TextView textView2;
+        TextView textScore;
+        TextView textHiScore;
+        Button button1;
+        Button button2;
+
+        // The timer
+        private Timer mainTimer = new Timer();
+        private int milliseconds;
+
+        // The score
+        private int number;
+        private int score;
+
+        protected override void OnCreate(Bundle savedInstanceState)
+        {
+
+            // Time of 1/1000th of a second
+            this.mainTimer.Interval = 1;
+
+            // what event are we checking for
+            this.mainTimer.Elapsed += Timer_Elapsed;
+
+            // Normal Start-up
+            base.OnCreate(savedInstanceState);
+            SetContentView(Resource.Layout.activity_game);
+
+            // #1 button and #2 button
+            button1 = FindViewById<Button>(Resource.Id.button1);
+            button2 = FindViewById<Button>(Resource.Id.button2);
+
+            // Time and Hint
+            textView1 = FindViewById<TextView>(Resource.Id.textView1);
+            textView2 = FindViewById<TextView>(Resource.Id.textView2);
+
+            // Score and HiScore
+            textScore = FindViewById<TextView>(Resource.Id.textScore);
+            textHiScore = FindViewById<TextView>(Resource.Id.textHiScore);
+
+            // Allow changes to the screen
+            RunOnUiThread(() =>
+            {
+                textView2.Text = "Time: " + (string.Format("{0:0.00}", (float)(5000 - this.milliseconds) / 1000.2f) + " seconds.");
+            });
+
+            button1.Click += delegate 
+            {
+                if (this.milliseconds < 5000)
+                {
+                    this.mainTimer.Start();
+                    this.number += 1;
+                    textScore.Text = string.Format(this.number.ToString());
+                    textScore.Text = this.number.ToString();
+                }
+                else
+                {
+                    textScore.Text = "Score: " + this.score.ToString();
+                }
+            };
+
+            // The Reset Button
+            button2.Click += delegate
+            {
+                this.mainTimer.Stop();
+                this.milliseconds = 0;
+                textScore.Text = "Score: " + this.number.ToString();
+                this.number = 0;
+                this.score = 0;
+                button1.Text = "Tap Here!";
+                textView2.Text = "Time: " + (string.Format("{0:0.00}", (float)(5000 - this.milliseconds) / 1000.2f) + " seconds.");
+            };
+
+
+        }
+
+        // The Timer event
+        private void Timer_Elapsed(object sender, ElapsedEventArgs e)
+        {
+            if (this.milliseconds < 5000)
+            {
+                this.milliseconds += 1;
+
+                RunOnUiThread(() =>
+                {
+                    textView2.Text = "Time: " + (string.Format("{0:0.00}", (float)(5000 - this.milliseconds) / 1000.2f) + " seconds.");
+                });
+            }
+
+            else
+            {
+                // The Timer is over
+                this.mainTimer.Stop();
+                this.score = this.number;
+
+                RunOnUiThread(() =>
+                {
+                    textScore.Text = "Score: " + this.score.ToString();
+                    button1.Text = "Time's Up!";
+                });
+            }
+        }
+    }
+}
