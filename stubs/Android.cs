@@ -34,7 +34,7 @@ namespace Android.App
             action();
         }
 
-        // Android starts an activity: it calls OnCreate
+        // Android calls OnCreate
         public void Start()
         {
             OnCreate(new OS.Bundle());
@@ -60,7 +60,6 @@ namespace Android.Widget
     {
         public event EventHandler Click;
 
-        // A tap
         public void PerformClick()
         {
             Click?.Invoke(this, EventArgs.Empty);

@@ -34,11 +34,8 @@ public class GameTests
     public void TimeUpShowsScoreAndStopsCounting()
     {
         Tap(Resource.Id.button1);
-        // The ticks come slower than 1 ms: allow two minutes
-        for (int i = 0; i < 1200 && Text(Resource.Id.button1) != "Time's Up!"; i++)
-        {
-            Thread.Sleep(100);
-        }
+        // The round lasts 5 seconds
+        Thread.Sleep(6000);
         Assert.Equal("Time: 0.00 seconds.", Text(Resource.Id.textView2));
         Tap(Resource.Id.button1);
         Assert.Equal("Score: 1", Text(Resource.Id.textScore));

@@ -1,3 +1,4 @@
+using System.Diagnostics;
 using System.Timers;
 
 using Android.App;
@@ -19,6 +20,7 @@ namespace speed_tap
 
         // The timer
         private Timer mainTimer = new Timer();
+        private Stopwatch stopwatch = new Stopwatch();
         private int milliseconds;
 
         // The score
@@ -61,6 +63,7 @@ namespace speed_tap
                 if (this.milliseconds < 5000)
                 {
                     this.mainTimer.Start();
+                    this.stopwatch.Start();
                     this.number += 1;
                     textScore.Text = string.Format(this.number.ToString());
                     textScore.Text = this.number.ToString();
@@ -75,6 +78,7 @@ namespace speed_tap
             button2.Click += delegate
             {
                 this.mainTimer.Stop();
+                this.stopwatch.Reset();
                 this.milliseconds = 0;
                 textScore.Text = "Score: " + this.number.ToString();
                 this.number = 0;
@@ -91,7 +95,7 @@ namespace speed_tap
         {
             if (this.milliseconds < 5000)
             {
-                this.milliseconds += 1;
+                this.milliseconds = (int)System.Math.Min(this.stopwatch.ElapsedMilliseconds, 5000);
 
                 RunOnUiThread(() =>
                 {
