@@ -55,7 +55,7 @@ namespace speed_tap
             // Allow changes to the screen
             RunOnUiThread(() =>
             {
-                textView2.Text = "Time: " + (string.Format("{0:0.00}", (float)(5000 - this.milliseconds) / 1000.2f) + " seconds.");
+                textView2.Text = "Time: " + (string.Format("{0:0.00}", (5000 - this.milliseconds) / 1000.2f) + " seconds.");
             });
 
             button1.Click += delegate 
@@ -65,7 +65,6 @@ namespace speed_tap
                     this.mainTimer.Start();
                     this.stopwatch.Start();
                     this.number += 1;
-                    textScore.Text = string.Format(this.number.ToString());
                     textScore.Text = this.number.ToString();
                 }
                 else
@@ -84,7 +83,7 @@ namespace speed_tap
                 this.number = 0;
                 this.score = 0;
                 button1.Text = "Tap Here!";
-                textView2.Text = "Time: " + (string.Format("{0:0.00}", (float)(5000 - this.milliseconds) / 1000.2f) + " seconds.");
+                textView2.Text = "Time: " + (string.Format("{0:0.00}", (5000 - this.milliseconds) / 1000.2f) + " seconds.");
             };
 
 
@@ -99,7 +98,7 @@ namespace speed_tap
 
                 RunOnUiThread(() =>
                 {
-                    textView2.Text = "Time: " + (string.Format("{0:0.00}", (float)(5000 - this.milliseconds) / 1000.2f) + " seconds.");
+                    textView2.Text = "Time: " + (string.Format("{0:0.00}", (5000 - this.milliseconds) / 1000.2f) + " seconds.");
                 });
             }
 
