@@ -11,12 +11,12 @@ namespace speed_tap
     [Activity(Label = "Speed Tap", Theme = "@style/AppTheme", MainLauncher = true)]
     public class MainActivity : AppCompatActivity
     {
-        TextView textView1;
-        TextView textView2;
+        TextView textHint;
+        TextView textTime;
         TextView textScore;
         TextView textHiScore;
-        Button button1;
-        Button button2;
+        Button buttonTap;
+        Button buttonReset;
 
         // The timer
         private Timer mainTimer = new Timer();
@@ -24,7 +24,7 @@ namespace speed_tap
         private int milliseconds;
 
         // The score
-        private int number;
+        private int taps;
         private int score;
 
         protected override void OnCreate(Bundle savedInstanceState)
@@ -41,12 +41,12 @@ namespace speed_tap
             SetContentView(Resource.Layout.activity_game);
 
             // #1 button and #2 button
-            button1 = FindViewById<Button>(Resource.Id.button1);
-            button2 = FindViewById<Button>(Resource.Id.button2);
+            buttonTap = FindViewById<Button>(Resource.Id.button1);
+            buttonReset = FindViewById<Button>(Resource.Id.button2);
 
             // Time and Hint
-            textView1 = FindViewById<TextView>(Resource.Id.textView1);
-            textView2 = FindViewById<TextView>(Resource.Id.textView2);
+            textHint = FindViewById<TextView>(Resource.Id.textView1);
+            textTime = FindViewById<TextView>(Resource.Id.textView2);
 
             // Score and HiScore
             textScore = FindViewById<TextView>(Resource.Id.textScore);
@@ -55,17 +55,17 @@ namespace speed_tap
             // Allow changes to the screen
             RunOnUiThread(() =>
             {
-                textView2.Text = "Time: " + (string.Format("{0:0.00}", (5000 - this.milliseconds) / 1000.2f) + " seconds.");
+                textTime.Text = "Time: " + (string.Format("{0:0.00}", (5000 - this.milliseconds) / 1000.2f) + " seconds.");
             });
 
-            button1.Click += delegate 
+            buttonTap.Click += delegate 
             {
                 if (this.milliseconds < 5000)
                 {
                     this.mainTimer.Start();
                     this.stopwatch.Start();
-                    this.number += 1;
-                    textScore.Text = this.number.ToString();
+                    this.taps += 1;
+                    textScore.Text = this.taps.ToString();
                 }
                 else
                 {
@@ -74,16 +74,16 @@ namespace speed_tap
             };
 
             // The Reset Button
-            button2.Click += delegate
+            buttonReset.Click += delegate
             {
                 this.mainTimer.Stop();
                 this.stopwatch.Reset();
                 this.milliseconds = 0;
-                textScore.Text = "Score: " + this.number.ToString();
-                this.number = 0;
+                textScore.Text = "Score: " + this.taps.ToString();
+                this.taps = 0;
                 this.score = 0;
-                button1.Text = "Tap Here!";
-                textView2.Text = "Time: " + (string.Format("{0:0.00}", (5000 - this.milliseconds) / 1000.2f) + " seconds.");
+                buttonTap.Text = "Tap Here!";
+                textTime.Text = "Time: " + (string.Format("{0:0.00}", (5000 - this.milliseconds) / 1000.2f) + " seconds.");
             };
 
 
@@ -98,7 +98,7 @@ namespace speed_tap
 
                 RunOnUiThread(() =>
                 {
-                    textView2.Text = "Time: " + (string.Format("{0:0.00}", (5000 - this.milliseconds) / 1000.2f) + " seconds.");
+                    textTime.Text = "Time: " + (string.Format("{0:0.00}", (5000 - this.milliseconds) / 1000.2f) + " seconds.");
                 });
             }
 
@@ -106,12 +106,12 @@ namespace speed_tap
             {
                 // The Timer is over
                 this.mainTimer.Stop();
-                this.score = this.number;
+                this.score = this.taps;
 
                 RunOnUiThread(() =>
                 {
                     textScore.Text = "Score: " + this.score.ToString();
-                    button1.Text = "Time's Up!";
+                    buttonTap.Text = "Time's Up!";
                 });
             }
         }
